@@ -2,14 +2,8 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 using Ice.Lib.Framework;
-using Ice.Lib.ExtendedProps;
-using Ice.Lib.Searches;
-using Ice.Lib.Customization;
 using Ice.Core;
-using Ice.BL;
 using Ice.UI.FormFunctions;
-using Erp.BL;
-using Ice.Bpm;
 using Erp.UI.Controls.Combos;
 
 namespace Erp.UI.Proc.MxReceiptsIssuedProc
