@@ -79,4 +79,112 @@ public class WindowTests : IDisposable
         Assert.Equal("Target Year", Field(form, "lblTargetYear").Text);
         Assert.Equal("Currency", Field(form, "lblTargetCurrency").Text);
     }
+
+    [Fact]
+    public void WhatIsTypedIntoTheFieldsReachesTheParameterRow()
+    {
+        Form form;
+        Transaction trans = Open(out form);
+
+        string[] typed = { "2026", "7", "Issued", "1", "MXN", folder };
+        foreach (var field in Fields.Keys.Zip(typed, (name, text) => new { name, text }))
+        {
+            Field(form, field.name).Focus();
+            Field(form, field.name).Text = field.text;
+        }
+        Field(form, "btnSubmit").Focus();
+
+        Assert.Equal(new object[] { 2026, "07", "Issued", 1, "MXN", folder }, Fields.Values.Select(c => Row(trans)[c]));
+        Assert.Equal("07", Field(form, "cboTargetMonth").Text);
+    }
+
+    [Fact]
+    public void TargetMonthIsPaddedOrRefused()
+    {
+        Form form;
+        Transaction trans = Open(out form);
+
+        Row(trans).Row["TargetMonth"] = "7";
+        Assert.Equal("07", Row(trans)["TargetMonth"]);
+        Row(trans).Row["TargetMonth"] = "12";
+        Assert.Equal("12", Row(trans)["TargetMonth"]);
+        Assert.Empty(EpiMessageBox.Recorded);
+        foreach (string month in new[] { "0", "13", "ab", "" })
+            Row(trans).Row["TargetMonth"] = month;
+        Assert.Equal(Enumerable.Repeat("PleaseInputCorrectValue", 4), EpiMessageBox.Recorded);
+    }
+
+    [Fact]
+    public void AForegroundScheduleIsNotRecurring()
+    {
+        Form form;
+        Transaction trans = Open(out form);
+
+        Row(trans).Row["RecurringTask"] = true;
+        Row(trans).Row["AgentSchedNum"] = 5L;
+        Assert.True((bool)Row(trans)["RecurringTask"]);
+        Row(trans).Row["AgentSchedNum"] = 0L;
+        Assert.False((bool)Row(trans)["RecurringTask"]);
+    }
+
+    [Fact]
+    public void SubmitRunsTheProcessWithTheWholeParameterSet()
+    {
+        Form form;
+        Transaction trans = Open(out form);
+        Row(trans).Row["TargetYear"] = 2026;
+        Row(trans).Row["TargetMonth"] = "7";
+        StringWriter output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try
+        {
+            ((Button)Field(form, "btnSubmit")).PerformClick();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+
+        Assert.Equal("Erp.UIProc.MxReceiptsIssuedProc RunDirect: TargetYear=2026, TargetMonth=07, SelectBy=, EFTHeadUID=0, "
+            + "CurrencyCode=, OutputDir=, IssuedComplete=False, AgentSchedNum=0, RecurringTask=False", output.ToString().Trim());
+    }
+
+    /// <summary>Clicks the Export button and answers the folder dialog as a user does: the home
+    /// folder chosen in its tree, then the given button.</summary>
+    private static void ChooseFolder(Form form, string answer)
+    {
+        Timer timer = new Timer { Interval = 300 };
+        timer.Tick += (s, e) =>
+        {
+            timer.Dispose();
+            Form dialog = Application.OpenForms.Cast<Form>().Single(f => f != form);
+            TreeView tree = All(dialog).OfType<TreeView>().Single();
+            tree.SelectedNode = tree.Nodes[0].Nodes[0];
+            All(dialog).OfType<Button>().Single(b => b.Text == answer).PerformClick();
+        };
+        timer.Start();
+        ((Button)Field(form, "btnExportFile")).PerformClick();
+    }
+
+    private static IEnumerable<Control> All(Control parent)
+    {
+        return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+    }
+
+    [Fact]
+    public void TheExportButtonChoosesTheOutputFolder()
+    {
+        Form form;
+        Transaction trans = Open(out form);
+        string home = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
+
+        ChooseFolder(form, "OK");
+        Assert.Equal(home, Row(trans)["OutputDir"]);
+        Assert.Equal(home, Field(form, "txtOuputDir").Text);
+
+        Row(trans)["OutputDir"] = folder;
+        ChooseFolder(form, "Cancel");
+        Assert.Equal(folder, Row(trans)["OutputDir"]);
+    }
 }
