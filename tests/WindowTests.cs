@@ -187,4 +187,72 @@ public class WindowTests : IDisposable
         ChooseFolder(form, "Cancel");
         Assert.Equal(folder, Row(trans)["OutputDir"]);
     }
+
+    private static void Menu(Form form, string item)
+    {
+        form.MainMenuStrip.Items.Cast<ToolStripItem>().Single(i => i.Text == item).PerformClick();
+    }
+
+    [Fact]
+    public void SavedDefaultsComeBackInTheUsersNextWindowUntilRemoved()
+    {
+        Form first, second, other;
+        Open(out first);
+        Field(first, "neTargetYear").Focus();
+        Field(first, "neTargetYear").Text = "2030";
+        Menu(first, "Save Defaults");
+
+        Open(out second);
+        Assert.Equal("2030", Field(second, "neTargetYear").Text);
+        Assert.Empty(EpiMessageBox.Recorded);
+        Assert.Equal(0, Row(Open(out other, "ben"))["TargetYear"]);
+
+        Menu(second, "Remove Defaults");
+        Assert.Equal(0, Row(Open(out other))["TargetYear"]);
+    }
+
+    [Fact]
+    public void AgentAndProcessTasksGiveTheirParametersBack()
+    {
+        Form form;
+        Transaction trans = Open(out form);
+        Row(trans).Row["CurrencyCode"] = "MXN";
+        trans.SubmitToAgent("agent1", 3, 7);
+        trans.SaveProcessTask();
+        Row(trans).Row["CurrencyCode"] = "USD";
+
+        trans.GetParamsFromAgent("agent1", 3, 7);
+        Assert.Equal("MXN", Field(form, "cboCurrency").Text);
+        Row(trans).Row["CurrencyCode"] = "USD";
+        trans.GetParamTaskDef();
+        Assert.Equal("MXN", Row(trans)["CurrencyCode"]);
+
+        trans.ReportParmsView.dataView.Table.Clear();
+        trans.GetParamsFromAgent("agent1", 3, 7);
+        Assert.Empty(trans.ReportParmsView.dataView);
+    }
+
+    [Fact]
+    public void TheHostsOtherCalls()
+    {
+        Form form;
+        Transaction trans = Open(out form);
+        Assert.Equal("TargetMonth~SelectBy~CurrencyCode~OutputDir", trans.GetTokenList("String"));
+
+        Row(trans).Row["TargetYear"] = 2030;
+        Menu(form, "Clear");
+        Assert.Equal(0, Row(trans)["TargetYear"]);
+        Assert.Equal("0", Field(form, "neTargetYear").Text);
+
+        form.Close();
+        Row(trans).Row["TargetMonth"] = "7";
+        Assert.Equal("7", Row(trans)["TargetMonth"]);
+    }
+
+    [Fact]
+    public void ConnectingWithoutASessionFails()
+    {
+        Transaction trans = new Transaction(new Ice.Lib.App.Launch());
+        Assert.Equal("invalidSender", Assert.Throws<ApplicationException>(() => trans.TransactionLoad()).Message);
+    }
 }

@@ -109,9 +109,7 @@ namespace Erp.Proxy.Proc
 
         public MxReceiptsIssuedProcDataSet GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-            MxReceiptsIssuedProcDataSet ds = new MxReceiptsIssuedProcDataSet();
-            ds.ReadXml(AgentFile(agentID, agentSchedNum, agentTaskNum));
-            return ds;
+            return Read(AgentFile(agentID, agentSchedNum, agentTaskNum));
         }
 
         public void SaveProcessTask(string processID, MxReceiptsIssuedProcDataSet ds)
@@ -146,14 +144,22 @@ namespace Erp.Proxy.Proc
             return Path.Combine(session.DataFolder, processID + ".task.xml");
         }
 
-        /// <summary>Replaces the data set's rows with the saved set, when one is kept.</summary>
+        /// <summary>Replaces the data set's rows with the saved set, when one is kept. The set is read
+        /// apart and merged, as a copy from a server would be, so no column change is raised.</summary>
         private static void FillFrom(DataSet ds, string file)
         {
             if (File.Exists(file))
             {
                 ds.Clear();
-                ds.ReadXml(file);
+                ds.Merge(Read(file));
             }
+        }
+
+        private static MxReceiptsIssuedProcDataSet Read(string file)
+        {
+            MxReceiptsIssuedProcDataSet ds = new MxReceiptsIssuedProcDataSet();
+            ds.ReadXml(file);
+            return ds;
         }
 
         private static void Print(string call, string processID, MxReceiptsIssuedProcDataSet ds)

@@ -24,18 +24,22 @@ namespace Ice.Lib.Framework
             MainMenuStrip = menu;
         }
 
-        public void Clear()
+        private void Clear()
         {
             trans.Clear();
         }
 
         // SaveDefaults, RemoveDefaults and GetDefaults are the transaction's own, called by name.
-        public void SaveDefaults()
+        private void SaveDefaults()
         {
+            // A menu click leaves the focus, and the typed text, in the field: write it first.
+            foreach (Binding binding in bindings)
+                if (binding.Control.Focused)
+                    binding.WriteValue();
             trans.GetType().GetMethod("SaveDefaults").Invoke(trans, null);
         }
 
-        public void RemoveDefaults()
+        private void RemoveDefaults()
         {
             trans.GetType().GetMethod("RemoveDefaults").Invoke(trans, new object[] { string.Empty });
         }
