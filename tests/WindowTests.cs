@@ -112,6 +112,8 @@ public class WindowTests : IDisposable
         foreach (string month in new[] { "0", "13", "ab", "" })
             Row(trans).Row["TargetMonth"] = month;
         Assert.Equal(Enumerable.Repeat("PleaseInputCorrectValue", 4), EpiMessageBox.Recorded);
+        Assert.Equal("12", Row(trans)["TargetMonth"]);
+        Assert.Equal("12", Field(form, "cboTargetMonth").Text);
     }
 
     [Fact]
@@ -228,8 +230,11 @@ public class WindowTests : IDisposable
         Assert.Equal("MXN", Row(trans)["CurrencyCode"]);
 
         trans.ReportParmsView.dataView.Table.Clear();
+        trans.SubmitToAgent("agent1", 3, 8);
         trans.GetParamsFromAgent("agent1", 3, 7);
-        Assert.Empty(trans.ReportParmsView.dataView);
+        Assert.Equal("MXN", Row(trans)["CurrencyCode"]);
+        trans.GetParamsFromAgent("agent1", 3, 8);
+        Assert.Equal("MXN", Row(trans)["CurrencyCode"]);
     }
 
     [Fact]

@@ -151,9 +151,9 @@ namespace Erp.Adapters
 			{
 				tmpProcessData = this.procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
 				// The returned agent parameters replace the current data only when
-				// RptsIssuedProcParams already has rows; with an empty table the result is
-				// discarded and processData is left unchanged.
-				if ((this.processData.RptsIssuedProcParams.Count > 0))
+				// they hold a RptsIssuedProcParams row; with an empty result processData is left
+				// unchanged.
+				if ((tmpProcessData.RptsIssuedProcParams.Count > 0))
 				{
 					this.processData.Clear();
 					this.processData.Merge(tmpProcessData, false, MissingSchemaAction.Ignore);

@@ -222,15 +222,8 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
                     EpiMessageBox.Show(EpiString.GetString("EventDeregError") + this.Name);
                 }
 
-                try
-                {
-                    adapter.ProcessData.RptsIssuedProcParams.ColumnChanged -= new DataColumnChangeEventHandler(ReportParms_ColumnChanged);
-                }
-                catch
-                {
-                    EpiMessageBox.Show(EpiString.GetString("EventDeregError") + this.Name);
-                }
-                
+                //Release the adapter
+                adapter = null;
             }
             //Call this at the end to call the base class' Dispose()
             base.Dispose(disposing);
@@ -284,6 +277,8 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
         /// <param name="ea">ColumnChangedEventArg data about what column and other info.</param>
         private void ReportParms_ColumnChanged(object sender, DataColumnChangeEventArgs ea)
         {
+            // The value the column had before this change, kept for a refused month.
+            object previousValue = ea.Row[ea.Column, DataRowVersion.Current];
             // The row's pending edit is ended before any column check runs.
             ea.Row.EndEdit();
 
@@ -307,10 +302,15 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
                 case "TargetMonth":
                     int intTargetMonth;
                     // Only whole numbers 1 to 12 pass. For "0", "13", "ab" or an empty string the
-                    // error message is shown and handling stops.
+                    // error message is shown and the month goes back to the value it had, written
+                    // while this handler is off so the earlier value is not checked again.
                     if (!(int.TryParse(ea.ProposedValue.ToString(), out intTargetMonth)) || intTargetMonth > 12 || intTargetMonth <1)
                     {
                         EpiMessageBox.ShowLocale("PleaseInputCorrectValue", string.Empty, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        adapter.ProcessData.RptsIssuedProcParams.ColumnChanged -= new DataColumnChangeEventHandler(ReportParms_ColumnChanged);
+                        ea.Row["TargetMonth"] = previousValue;
+                        adapter.ProcessData.RptsIssuedProcParams.ColumnChanged += new DataColumnChangeEventHandler(ReportParms_ColumnChanged);
+                        base.ReportParmsView.Notify(new EpiNotifyArgs(this, base.ReportParmsView.Row, base.ReportParmsView.Column));
                         return;
                     }
                     else if (ea.ProposedValue.ToString().Length < 2)
