@@ -143,13 +143,13 @@ namespace Erp.Adapters
 		/// <return>bool</return>
 		/// <param name="agentID">string: </param>
 		/// <param name="agentTaskNum">int: </param>
-		public bool GetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+		public bool GetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
 		{
 			Erp.Proc.MxReceiptsIssuedProcDataSet tmpProcessData;
 			bool _result = true;
 			try
 			{
-				tmpProcessData = this.procBO.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+				tmpProcessData = this.procBO.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 				// The returned agent parameters replace the current data only when
 				// they hold a RptsIssuedProcParams row; with an empty result processData is left
 				// unchanged.
@@ -211,14 +211,14 @@ namespace Erp.Adapters
 		/// </summary>
 		/// <return>bool</return>
 		/// <param name="agentID">string: </param>
-		public bool SubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+		public bool SubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
 		{
 			bool _result = true;
 			try
 			{
 				// The last argument names this process for the agent task and must match the
 				// string passed to SaveProcessTask.
-				this.procBO.SubmitToAgent(this.processData, agentID, angetSchedNum, agentTaskNum, "Erp.UIProc.MxReceiptsIssuedProc");
+				this.procBO.SubmitToAgent(this.processData, agentID, agentSchedNum, agentTaskNum, "Erp.UIProc.MxReceiptsIssuedProc");
 			}
 			catch
 			{

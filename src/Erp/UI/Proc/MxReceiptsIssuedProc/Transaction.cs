@@ -182,17 +182,17 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
         /// <summary>
         /// Submit the process to the agent specified with the task identifier specified
         /// </summary>
-        protected override void adapterSubmitToAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterSubmitToAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-           adapter.SubmitToAgent(agentID, angetSchedNum, agentTaskNum);
+           adapter.SubmitToAgent(agentID, agentSchedNum, agentTaskNum);
         }
         
         /// <summary>
         /// Load the Parameters from the agent for the specified agent ID, schedule number, and agent task number
         /// </summary>
-        protected override void adapterGetParamsFromAgent(string agentID, long angetSchedNum, int agentTaskNum)
+        protected override void adapterGetParamsFromAgent(string agentID, long agentSchedNum, int agentTaskNum)
         {
-           adapter.GetParamsFromAgent(agentID, angetSchedNum, agentTaskNum);
+           adapter.GetParamsFromAgent(agentID, agentSchedNum, agentTaskNum);
 	        
             // Parameters are copied into the tab only when the agent returned a parameter row.
             if (base.ReportParmsView.dataView.Count > 0)
