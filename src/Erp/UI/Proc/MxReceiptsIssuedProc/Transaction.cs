@@ -35,7 +35,7 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
 
         /// <summary>
         /// Initializes a transaction by loading the epiDataViews based on the dataSet.  Basic initialization should be done in this method including load, post-adapter creation
-        /// instanitiation-level business rules, setting up column properties, row rules, and links between epiDataViews.   Tasks that must invoke the adapter are not appropriate here
+        /// instantiation-level business rules, setting up column properties, row rules, and links between epiDataViews.   Tasks that must invoke the adapter are not appropriate here
         /// - this should only be those items that are used to initially configure the transaction.
         /// </summary>
         public override void TransactionLoad()
@@ -116,11 +116,11 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
         }
         
         /// <summary>
-        /// Removes a specific set of paramters, or the current set of paramters, from the 
+        /// Removes a specific set of parameters, or the current set of parameters, from the 
         /// available paramset ids within the AppServer.
         /// </summary>
         /// <param name="paramSetID">Indicates which Parameter Row to remove, if any, from a list of available parameter
-        /// rows.  Pass in null of String.Empty to just remove the current, or default, parameter row</param>
+        /// rows.  Pass in null or String.Empty to just remove the current, or default, parameter row</param>
         /// <returns>True = Remove Successful; False = Remove Failed</returns>	
         public bool RemoveDefaults(string paramSetID)
         {
@@ -210,7 +210,7 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
         {
             if (disposing)
             {
-                //Tell the adapter to deregulate itself
+                //Deregister the column change handler
                 try
                 {
                     // A failed deregistration is shown to the user instead of thrown, so
@@ -265,7 +265,7 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
         }
 
 
-        #region Event Handler 1 Handler
+        #region Event Handlers
         /// <summary>
         /// ReportParms_ColumnChanged
         /// This method is called before OnColumnChanged and NOTIFY are called.
@@ -282,7 +282,7 @@ namespace Erp.UI.Proc.MxReceiptsIssuedProc
             // The row's pending edit is ended before any column check runs.
             ea.Row.EndEdit();
 
-            //Chheck the colunm 
+            //Check the column
             switch (ea.Column.ColumnName)
             {
                 case "AgentSchedNum":
